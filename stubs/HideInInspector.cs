@@ -1,0 +1,6 @@
+// Stand-in for the Unity engine: no effect here.
+namespace UnityEngine;
+
+public class HideInInspector : System.Attribute
+{
+}
