@@ -15,8 +15,8 @@ public class scrPlayer_BACKGROUND_CREATOR : MonoBehaviour {
 	public float lowestTimeInterval;
 	public float highestTimeInterval;
 	/// <summary>
-	/// Hidden in the inspector and never assigned here; if it stays 0, each wait lasts only about a
-	/// frame.
+	/// Hidden in the inspector; drawn between lowestTimeInterval and highestTimeInterval at the top of
+	/// each pass.
 	/// </summary>
 	[HideInInspector] public float myTimeInterval;
 
@@ -35,6 +35,7 @@ public class scrPlayer_BACKGROUND_CREATOR : MonoBehaviour {
 	/// </summary>
 	IEnumerator corouSpawnBars() {
 		while (true) {
+			myTimeInterval = Random.Range(lowestTimeInterval, highestTimeInterval);
 			yield return new WaitForSeconds(myTimeInterval/2f);       //to change the delay
 			// The pool is looked up by prefab name, so its entry must share that name.
 			PoolMaster.Spawn (poolName, horizontalBar_prefab.name, thisTransform.position + Random.Range(0,-100) * Vector3.up + Random.Range(-100,-10) * Vector3.right);
