@@ -17,7 +17,7 @@ public static class Game
 	}
 
 	// A click (a button's OnClick or an editor context-menu entry) or a touch (the physics engine's
-	// OnTriggerEnter) happens within a frame.
+	// OnTriggerEnter) is the input of a frame.
 	public static void Command(string line)
 	{
 		var words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
@@ -30,16 +30,17 @@ public static class Game
 				return;
 			case "click":
 				var component = Engine.ActiveComponents().First(c => c.GetType().Name == words[1]);
-				component.GetType().GetMethod(words[2], BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
-					.Invoke(component, BindingFlags.DoNotWrapExceptions, null, null, null);
-				break;
+				var method = component.GetType().GetMethod(words[2], BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
+					?? throw new ArgumentException("no method " + words[2]);
+				Engine.RunFrame(frameLength, () => method.Invoke(component, BindingFlags.DoNotWrapExceptions, null, null, null));
+				return;
 			case "touch":
-				GameObject.Find(words[1]).SendMessage("OnTriggerEnter");
-				break;
+				var touched = GameObject.Find(words[1]) ?? throw new ArgumentException("no active " + words[1]);
+				Engine.RunFrame(frameLength, () => touched.SendMessage("OnTriggerEnter"));
+				return;
 			default:
 				throw new ArgumentException("unknown command " + words[0]);
 		}
-		Engine.RunFrame(frameLength);
 	}
 
 	// The loaded scene's name, then the text of every active Text.

@@ -28,9 +28,9 @@ public static class Engine
 
 	public static List<Component> ActiveComponents() => objects.Where(g => !g.destroyed && g.activeInHierarchy).SelectMany(g => g.components).ToList();
 
-	// Time moves; Start of new components; Update of active ones; due Invokes; coroutines; a requested
-	// scene load; then destroyed objects go.
-	public static void RunFrame(float seconds)
+	// Time moves; Start of new components; the input (a click or touch); Update of active ones; due
+	// Invokes; coroutines; a requested scene load; then destroyed objects go.
+	public static void RunFrame(float seconds, Action input = null)
 	{
 		frame++;
 		Time.deltaTime = seconds * Time.timeScale;
@@ -42,6 +42,7 @@ public static class Engine
 				behaviour.started = true;
 				behaviour.Call("Start");
 			}
+		input?.Invoke();
 		foreach (var behaviour in behaviours)
 			if (behaviour.isEnabled) behaviour.Call("Update");
 		foreach (var call in invokes.Where(i => i.due <= now + 1e-6).ToList())

@@ -66,7 +66,7 @@ public class MenuTests : GameTest
 	[Fact]
 	public void StartButton_WithLives_ShowsTheLoadingCanvas_AndLoadsTheGameAfterThreeSeconds()
 	{
-		Load("StartScene");
+		Engine.Load("StartScene");
 		var loading = Find<scrCANVAS_StartScene>().canvasWaitWhileLoading.GetComponent<scrCANVAS_WaitWhileLoading>();
 		Do("click scrCANVAS_StartScene DoOnClick_StartButton");
 		Assert.Null(GameObject.Find("NotInGameAudioManager_OBJECT"));
