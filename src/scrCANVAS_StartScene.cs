@@ -16,10 +16,6 @@ public class scrCANVAS_StartScene : MonoBehaviour {
 		highscore_text.text = "HIGHSCORE\n" + scrExperienceLevelManager_OBJECT.instance.GetPlayerPref_BestScore().ToString() ;
 		noLivesWatchVideoPanel_OBJECT.SetActive(false) ;
 
-		int remainingLives;
-		// This value is read but not used here; the lives check happens on the start button.
-		remainingLives = scrUNDEAD_LivesManager_OBJECT.instance.GetPlayerPref_RemainingLives();
-
 		canvasWaitWhileLoading.SetActive(false) ;
 	}
 
